@@ -1,0 +1,11 @@
+namespace Ejecty.Components
+{
+    /// <summary>
+    /// Mechanism used to operate the drive tray.
+    /// </summary>
+    public enum CommunicationInterface
+    {
+        IOCTL,
+        MCI
+    }
+}
