@@ -82,14 +82,14 @@ namespace Ejecty.Forms
 			// menus.
 			ToolStripManager.Renderer = new Library.UI.SolidStripsRenderer.SolidStripsRenderer();
 
-			// None mode both shows the application form and shows the tray icon. Master shows only
+			// Hybrid mode both shows the application form and shows the tray icon. Master shows only
 			// the form, and Resident shows only the icon.
-			if (Program.CurrentApplicationMode == ApplicationMode.Master || Program.CurrentApplicationMode == ApplicationMode.None)
+			if (Program.CurrentApplicationMode == ApplicationMode.Master || Program.CurrentApplicationMode == ApplicationMode.Hybrid)
 			{
 				Kernel.ShowFormApplication(this);
 			}
 
-			if (Program.CurrentApplicationMode == ApplicationMode.Resident || Program.CurrentApplicationMode == ApplicationMode.None)
+			if (Program.CurrentApplicationMode == ApplicationMode.Resident || Program.CurrentApplicationMode == ApplicationMode.Hybrid)
 			{
 				this.notifyiconEjecty.Visible = true;
 			}
@@ -111,9 +111,9 @@ namespace Ejecty.Forms
 		///
 		private void FormEjecty_Shown(object sender, EventArgs e)
 		{
-			// Master and None hide the form as soon as it is shown. Resident keeps it visible for
+			// Master and Hybrid hide the form as soon as it is shown. Resident keeps it visible for
 			// one second before hiding it.
-			if (Program.CurrentApplicationMode == ApplicationMode.Master || Program.CurrentApplicationMode == ApplicationMode.None)
+			if (Program.CurrentApplicationMode == ApplicationMode.Master || Program.CurrentApplicationMode == ApplicationMode.Hybrid)
 			{
 				this.Hide();
 			}
@@ -952,9 +952,9 @@ namespace Ejecty.Forms
 		///
 		private void ApplyLicense()
 		{
-			// Master and None pass the application form as the owner of the trial message.
+			// Master and Hybrid pass the application form as the owner of the trial message.
 			// Resident passes null. Other modes show no message.
-			if (Program.CurrentApplicationMode == ApplicationMode.Master || Program.CurrentApplicationMode == ApplicationMode.None)
+			if (Program.CurrentApplicationMode == ApplicationMode.Master || Program.CurrentApplicationMode == ApplicationMode.Hybrid)
 			{
 				Program.LicensingProvider.Consideration(Jalnolio.Library.Licensing.Considerations.TrialMessage, Program.FormApplication, true);
 			}

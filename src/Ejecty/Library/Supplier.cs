@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Jalnolio.Utilities;
 using Ejecty.Properties;
 
 namespace Ejecty.Library

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Jalnolio.Interfaces;
 
 namespace Ejecty.Library.Controllers
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Jalnolio.Interfaces;
 
 namespace Ejecty.Library.Controllers
 {
@@ -46,9 +45,11 @@ namespace Ejecty.Library.Controllers
 			// result; the set command must use that same alias.
 			if(Perform("open {0} type CDAudio alias drive{1}", LetterManagement.GetDriveLetter(drive, false), alias) != 0)
 				return false;
-			if(Perform("set drive{0} door open", alias) != 0)
-				return false;
-			return true;
+			int								error			= Perform("set drive{0} door open", alias);
+
+			// The alias is closed again, or the next open of it fails as a duplicate.
+			Perform("close drive{0}", alias);
+			return error == 0;
 		}
 
 		public bool Close(char drive)
@@ -57,9 +58,11 @@ namespace Ejecty.Library.Controllers
 
 			if(Perform("open {0} type CDAudio alias drive{1}", LetterManagement.GetDriveLetter(drive, false), alias) != 0)
 				return false;
-			if(Perform("set drive{0} door closed", alias) != 0)
-				return false;
-			return true;
+			int								error			= Perform("set drive{0} door closed", alias);
+
+			// The alias is closed again, or the next open of it fails as a duplicate.
+			Perform("close drive{0}", alias);
+			return error == 0;
 		}
 
 		#endregion

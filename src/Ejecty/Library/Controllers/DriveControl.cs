@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Threading;
-using Jalnolio.Interfaces;
 using Ejecty.Components;
 
 namespace Ejecty.Library.Controllers
