@@ -393,7 +393,8 @@ namespace Ejecty.Forms
             // empty-drive message.
             if (Program.DriveInformation.IsReady(e.Drive))
             {
-                System.Diagnostics.Process.Start("explorer", LetterManagement.GetDriveLetter(e.Drive, true));
+                // "D:" rather than "D:\": Mono reads a trailing backslash as an unfinished escape.
+                System.Diagnostics.Process.Start("explorer", LetterManagement.GetDriveLetter(e.Drive, false));
             }
             else
             {
