@@ -119,6 +119,7 @@ namespace Ejecty.Tests
             Ui.Run(() =>
             {
                 Settings.Default.Reset();
+                if (HotKeyManagement.Instance != null) HotKeyManagement.Instance.Dispose();
                 HotKeyManagement.Instance = null;
                 typeof(DefaultDriveManagement).GetField("DefaultDriveChanged", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
                 Program.FormApplication = null;
