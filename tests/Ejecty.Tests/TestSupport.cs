@@ -36,6 +36,7 @@ namespace Ejecty.Tests
             Thread thread = new Thread(() =>
             {
                 ThreadId = Thread.CurrentThread.ManagedThreadId;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Application.ThreadException += (sender, e) => threadException = threadException ?? e.Exception;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (sender, e) => CloseDialogs();
