@@ -311,8 +311,8 @@ namespace Ejecty.Forms
             List<Char> closedDrives = Program.DriveInformation.ClosedLoadedDrives;
             List<Char> ejectedDrives = Program.DriveInformation.EjectedDrives;
 
-            // Closed drives that hold a disc are ejected and ejected drives are closed, so each
-            // drive ends up in the opposite state. Drives that are closed and empty are not in
+            // Closed drives, empty or loaded, are ejected and ejected drives are closed, so each
+            // drive ends up in the opposite state. Drives whose state is unknown are not in
             // either list and are left as they are.
             ControllerCaller.PerformOperationOnListDrives(closedDrives, DriveOperationType.Eject, this);
             ControllerCaller.PerformOperationOnListDrives(ejectedDrives, DriveOperationType.Close, this);
