@@ -5,6 +5,7 @@ using Ejecty.Forms;
 using Ejecty.Library.Controllers;
 using Ejecty.Library.Detectors;
 using Ejecty.Properties;
+using Jalnolio.Library;
 
 namespace Ejecty.Library
 {
@@ -94,7 +95,8 @@ namespace Ejecty.Library
 		private static void ShowException(Exception ex)
 		{
 			Supplier.LogException(ex);
-			FormMessage.ShowMessage(Program.TextsResource.GetText("PublicEventHandlers", "Error")+Environment.NewLine+ex.Message, "Error", null, true);
+			// Start-up failures can come before Program has loaded its texts.
+			FormMessage.ShowMessage((Program.TextsResource ?? new TextsResource()).GetText("PublicEventHandlers", "Error")+Environment.NewLine+ex.Message, "Error", null, true);
 		}
 	}
 }
