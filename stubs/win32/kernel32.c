@@ -2,9 +2,21 @@
  * Stand-in for Windows' kernel32.dll: the calls Ejecty makes on CD/DVD drives (CreateFileW on
  * "\\.\D:", DeviceIoControl, CloseHandle, GetLogicalDrives, GetDriveTypeW,
  * GetVolumeInformationW), served from the simulated drives folder (see drives.h).
+ *
+ * It also stands in for Windows telling the windows of a program that a disc came or went:
+ * when DISPLAY and EJECTY_DRIVES are set, a thread started when the library loads reads the
+ * drives every half second and posts WM_DEVICECHANGE (DBT_DEVICEARRIVAL when a drive gains
+ * media, DBT_DEVICEREMOVECOMPLETE when it loses it) to this process's own top-level windows,
+ * through Mono's _SWF_PostMessageAtom ClientMessage. Its first reading sends nothing. The tests
+ * turn the thread off with EJECTY_NO_DEVICE_WATCH (set to anything), which the start script
+ * leaves unset.
  */
 #include <dirent.h>
 #include <pthread.h>
+#include <sys/mman.h>
+#include <unistd.h>
+#include <X11/Xlib.h>
+#include <X11/extensions/XRes.h>
 #include "drives.h"
 
 #define HANDLE_BASE		0x100
@@ -18,6 +30,21 @@
 #define IOCTL_STORAGE_MEDIA_REMOVAL	0x002D4804
 #define IOCTL_STORAGE_EJECT_MEDIA	0x002D4808
 #define IOCTL_STORAGE_LOAD_MEDIA	0x002D480C
+
+#define WM_DEVICECHANGE			0x0219
+#define DBT_DEVICEARRIVAL		0x8000
+#define DBT_DEVICEREMOVECOMPLETE	0x8004
+#define DBT_DEVTYP_VOLUME		2
+#define DBTF_MEDIA			1
+#define MAX_OWN_CLIENTS			8
+
+struct dev_broadcast_volume {
+	int32_t size;
+	int32_t device_type;
+	int32_t reserved;
+	int32_t unit_mask;
+	uint16_t flags;
+};
 
 /* Open handles per drive letter: the handle of a drive is HANDLE_BASE + its letter index. */
 static int open_count[26];
@@ -186,4 +213,160 @@ int GetVolumeInformationW(const uint16_t *root, uint16_t *volume_name, int32_t v
 		*fs_flags = 0;
 	copy_utf16("CDFS", fs_name, fs_name_size);
 	return 1;
+}
+
+/* True when the drive holds a disc and its tray is not open, as GetVolumeInformationW sees it. */
+static int has_media(char letter)
+{
+	char label[256];
+
+	return drives_exists(letter) && !drives_tray_open(letter) &&
+		drives_read(letter, "label", label, sizeof(label));
+}
+
+static uint32_t media_mask(void)
+{
+	uint32_t drives = GetLogicalDrives(), mask = 0;
+
+	for (int i = 0; i < 26; i++)
+		if (drives & 1u << i && has_media((char)('A' + i)))
+			mask |= 1u << i;
+	return mask;
+}
+
+/*
+ * One structure per drive letter, below 2 GiB: a format-32 ClientMessage carries 32 bits a
+ * value. A letter's structure stays as it is until that letter's next message.
+ */
+static struct dev_broadcast_volume *low_memory(void)
+{
+	for (uintptr_t hint = 0x10000000; hint < 0x80000000u; hint += 0x10000000) {
+		void *p = mmap((void *)hint, 4096, PROT_READ | PROT_WRITE,
+			MAP_PRIVATE | MAP_ANONYMOUS | MAP_FIXED_NOREPLACE, -1, 0);
+
+		if (p == MAP_FAILED)
+			continue;
+		if ((uintptr_t)p < 0x80000000u)
+			return p;
+		munmap(p, 4096);
+	}
+	return NULL;
+}
+
+/* Finds the X clients of this process (X-Resource): their resource bases and masks. */
+static int own_clients(Display *display, XID *bases, XID *masks)
+{
+	XResClient *clients = NULL;
+	XResClientIdSpec *specs;
+	XResClientIdValue *ids = NULL;
+	long count = 0;
+	int num_clients = 0, found = 0;
+
+	if (!XResQueryClients(display, &num_clients, &clients) || num_clients == 0)
+		return 0;
+	if ((specs = calloc((size_t)num_clients, sizeof(*specs))) != NULL) {
+		for (int i = 0; i < num_clients; i++) {
+			specs[i].client = clients[i].resource_base;
+			specs[i].mask = XRES_CLIENT_ID_PID_MASK;
+		}
+		if (XResQueryClientIds(display, num_clients, specs, &count, &ids) == Success) {
+			for (long j = 0; j < count; j++) {
+				for (int i = 0; i < num_clients && found < MAX_OWN_CLIENTS; i++) {
+					if ((ids[j].spec.client & ~clients[i].resource_mask) == clients[i].resource_base &&
+						XResGetClientPid(&ids[j]) == getpid()) {
+						bases[found] = clients[i].resource_base;
+						masks[found++] = clients[i].resource_mask;
+					}
+				}
+			}
+			XResClientIdsDestroy(count, ids);
+		}
+		free(specs);
+	}
+	XFree(clients);
+	return found;
+}
+
+/*
+ * Posts the message to each top-level window of this process. A Mono form's handle is the
+ * first child of its top-level X window.
+ */
+static void post_device_change(Display *display, Atom post_atom, long event, long data)
+{
+	XID bases[MAX_OWN_CLIENTS], masks[MAX_OWN_CLIENTS];
+	Window root, parent, *tops = NULL, *children;
+	unsigned int num_tops = 0, num_children;
+	int num_own = own_clients(display, bases, masks);
+
+	if (num_own == 0 || !XQueryTree(display, DefaultRootWindow(display), &root, &parent, &tops, &num_tops))
+		return;
+	for (unsigned int i = 0; i < num_tops; i++) {
+		int own = 0;
+
+		for (int c = 0; c < num_own; c++)
+			own |= (tops[i] & ~masks[c]) == bases[c];
+		children = NULL;
+		if (own && XQueryTree(display, tops[i], &root, &parent, &children, &num_children) && num_children > 0) {
+			XEvent ev = { 0 };
+
+			ev.xclient.type = ClientMessage;
+			ev.xclient.window = tops[i];
+			ev.xclient.message_type = post_atom;
+			ev.xclient.format = 32;
+			ev.xclient.data.l[0] = (long)children[0];
+			ev.xclient.data.l[1] = WM_DEVICECHANGE;
+			ev.xclient.data.l[2] = event;
+			ev.xclient.data.l[3] = data;
+			XSendEvent(display, tops[i], False, NoEventMask, &ev);
+		}
+		if (children != NULL)
+			XFree(children);
+	}
+	if (tops != NULL)
+		XFree(tops);
+	XFlush(display);
+}
+
+static void *watch_thread(void *arg)
+{
+	struct dev_broadcast_volume *volumes = low_memory();
+	Display *display = XOpenDisplay(NULL);
+	uint32_t previous = media_mask();
+	Atom post_atom;
+
+	(void)arg;
+	if (volumes == NULL || display == NULL)
+		return NULL;
+	post_atom = XInternAtom(display, "_SWF_PostMessageAtom", False);
+	for (;;) {
+		uint32_t now;
+
+		usleep(500000);
+		now = media_mask();
+		for (int i = 0; i < 26; i++) {
+			if (((previous ^ now) & 1u << i) == 0)
+				continue;
+			volumes[i].size = sizeof(volumes[i]);
+			volumes[i].device_type = DBT_DEVTYP_VOLUME;
+			volumes[i].reserved = 0;
+			volumes[i].unit_mask = (int32_t)(1u << i);
+			volumes[i].flags = DBTF_MEDIA;
+			post_device_change(display, post_atom, now & 1u << i ? DBT_DEVICEARRIVAL :
+				DBT_DEVICEREMOVECOMPLETE, (long)(uintptr_t)&volumes[i]);
+		}
+		previous = now;
+	}
+	return NULL;
+}
+
+__attribute__((constructor)) static void start_watch(void)
+{
+	const char *display = getenv("DISPLAY"), *drives = getenv("EJECTY_DRIVES");
+	pthread_t thread;
+
+	if (display == NULL || *display == '\0' || drives == NULL || *drives == '\0' ||
+		getenv("EJECTY_NO_DEVICE_WATCH") != NULL)
+		return;
+	if (pthread_create(&thread, NULL, watch_thread, NULL) == 0)
+		pthread_detach(thread);
 }

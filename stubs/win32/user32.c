@@ -1,12 +1,25 @@
 /*
  * Stand-in for Windows' user32.dll: RegisterHotKey and UnregisterHotKey, kept in process
  * memory. A combination of modifiers and key already registered can't be registered again.
- * (No WM_HOTKEY message is ever sent.)
+ * When DISPLAY is set, a registered key is also grabbed on the X root window, and a thread of
+ * this library, with a display connection that only it touches, posts WM_HOTKEY to the
+ * registered window when the key is pressed, through Mono's _SWF_PostMessageAtom
+ * ClientMessage. Without a display the registrations are only recorded.
  */
 #include <pthread.h>
 #include <stdint.h>
+#include <stdlib.h>
+#include <sys/select.h>
+#include <X11/Xlib.h>
+#include <X11/keysym.h>
 
 #define MAX_HOTKEYS	64
+#define WM_HOTKEY	0x0312
+
+#define MOD_ALT		0x1
+#define MOD_CONTROL	0x2
+#define MOD_SHIFT	0x4
+#define MOD_WIN		0x8
 
 struct hotkey {
 	intptr_t hwnd;
@@ -14,10 +27,155 @@ struct hotkey {
 	uint32_t modifiers;
 	uint32_t vk;
 	int used;
+	/* What the thread has grabbed for this slot: keycode 0 when nothing. */
+	int grab_keycode;
+	unsigned int grab_state;
 };
 
 static struct hotkey hotkeys[MAX_HOTKEYS];
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+static int thread_started;
+
+/* The X keysym of the virtual keys Ejecty registers, else NoSymbol. */
+static KeySym vk_keysym(uint32_t vk)
+{
+	switch (vk) {
+	case 0xBC: return XK_comma;
+	case 0xBE: return XK_period;
+	case 0xBA: return XK_semicolon;
+	case 0xDE: return XK_apostrophe;
+	case 0xBF: return XK_slash;
+	default: return NoSymbol;
+	}
+}
+
+static unsigned int x_state(uint32_t modifiers)
+{
+	return (modifiers & MOD_ALT ? Mod1Mask : 0) | (modifiers & MOD_CONTROL ? ControlMask : 0) |
+		(modifiers & MOD_SHIFT ? ShiftMask : 0) | (modifiers & MOD_WIN ? Mod4Mask : 0);
+}
+
+static int ignore_error(Display *display, XErrorEvent *error)
+{
+	(void)display, (void)error;
+	return 0;
+}
+
+/* Grabs or ungrabs the key with each combination of Lock and NumLock (Mod2) added. */
+static void grab(Display *display, int keycode, unsigned int state, int on)
+{
+	static const unsigned int extra[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
+	Window root = DefaultRootWindow(display);
+	int (*previous)(Display *, XErrorEvent *) = XSetErrorHandler(ignore_error);
+
+	for (size_t i = 0; i < sizeof(extra) / sizeof(extra[0]); i++) {
+		if (on)
+			XGrabKey(display, keycode, state | extra[i], root, False, GrabModeAsync, GrabModeAsync);
+		else
+			XUngrabKey(display, keycode, state | extra[i], root);
+	}
+	XSync(display, False);
+	XSetErrorHandler(previous);
+}
+
+/* Brings the grabs in line with the registrations: ungrabs first, then grabs. */
+static void apply_grabs(Display *display)
+{
+	pthread_mutex_lock(&lock);
+	for (int i = 0; i < MAX_HOTKEYS; i++) {
+		struct hotkey *h = &hotkeys[i];
+
+		if (h->grab_keycode != 0 && (!h->used || h->grab_keycode != XKeysymToKeycode(display,
+			vk_keysym(h->vk)) || h->grab_state != x_state(h->modifiers))) {
+			grab(display, h->grab_keycode, h->grab_state, 0);
+			h->grab_keycode = 0;
+		}
+	}
+	for (int i = 0; i < MAX_HOTKEYS; i++) {
+		struct hotkey *h = &hotkeys[i];
+		KeySym sym = vk_keysym(h->vk);
+
+		if (h->used && h->grab_keycode == 0 && sym != NoSymbol) {
+			h->grab_keycode = XKeysymToKeycode(display, sym);
+			h->grab_state = x_state(h->modifiers);
+			if (h->grab_keycode != 0)
+				grab(display, h->grab_keycode, h->grab_state, 1);
+		}
+	}
+	pthread_mutex_unlock(&lock);
+}
+
+/* Posts WM_HOTKEY for the registration that the key press matches, if any. */
+static void post_hotkey(Display *display, Atom post_atom, XKeyEvent *key)
+{
+	unsigned int state = key->state & (ShiftMask | ControlMask | Mod1Mask | Mod4Mask);
+	XEvent ev = { 0 };
+
+	pthread_mutex_lock(&lock);
+	for (int i = 0; i < MAX_HOTKEYS; i++) {
+		struct hotkey *h = &hotkeys[i];
+
+		if (h->used && h->grab_keycode == (int)key->keycode && h->grab_state == state) {
+			ev.xclient.type = ClientMessage;
+			ev.xclient.window = (Window)h->hwnd;
+			ev.xclient.message_type = post_atom;
+			ev.xclient.format = 32;
+			ev.xclient.data.l[0] = (long)h->hwnd;
+			ev.xclient.data.l[1] = WM_HOTKEY;
+			ev.xclient.data.l[2] = h->id;
+			ev.xclient.data.l[3] = (long)(h->vk << 16 | h->modifiers);
+			break;
+		}
+	}
+	pthread_mutex_unlock(&lock);
+	if (ev.type == ClientMessage) {
+		XSendEvent(display, ev.xclient.window, False, NoEventMask, &ev);
+		XFlush(display);
+	}
+}
+
+static void *hotkey_thread(void *arg)
+{
+	Display *display = arg;
+	Atom post_atom = XInternAtom(display, "_SWF_PostMessageAtom", False);
+	int fd = ConnectionNumber(display);
+
+	for (;;) {
+		struct timeval timeout = { 0, 100000 };
+		fd_set fds;
+
+		apply_grabs(display);
+		while (XPending(display) > 0) {
+			XEvent ev;
+
+			XNextEvent(display, &ev);
+			if (ev.type == KeyPress)
+				post_hotkey(display, post_atom, &ev.xkey);
+		}
+		FD_ZERO(&fds);
+		FD_SET(fd, &fds);
+		select(fd + 1, &fds, NULL, NULL, &timeout);
+	}
+	return NULL;
+}
+
+/* Starts the key thread once, when there is a display; call with lock held. */
+static void start_thread(void)
+{
+	const char *name = getenv("DISPLAY");
+	Display *display;
+	pthread_t thread;
+
+	if (thread_started || name == NULL || *name == '\0')
+		return;
+	thread_started = 1;
+	if ((display = XOpenDisplay(name)) == NULL)
+		return;
+	if (pthread_create(&thread, NULL, hotkey_thread, display) == 0)
+		pthread_detach(thread);
+	else
+		XCloseDisplay(display);
+}
 
 int RegisterHotKey(intptr_t hwnd, int32_t id, uint32_t modifiers, uint32_t vk)
 {
@@ -40,6 +198,7 @@ int RegisterHotKey(intptr_t hwnd, int32_t id, uint32_t modifiers, uint32_t vk)
 		free_slot->vk = vk;
 		free_slot->used = 1;
 		ok = 1;
+		start_thread();
 	}
 	pthread_mutex_unlock(&lock);
 	return ok;
