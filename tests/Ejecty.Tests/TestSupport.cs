@@ -113,8 +113,6 @@ namespace Ejecty.Tests
 
         protected ProgramTest()
         {
-            // The kernel32 stand-in's own disc messages would race with those the tests send.
-            Environment.SetEnvironmentVariable("EJECTY_NO_DEVICE_WATCH", "1");
             Environment.SetEnvironmentVariable("EJECTY_DRIVES", DrivesFolder);
             AddDrive('D', "DISC_D");
             AddDrive('E', null);
