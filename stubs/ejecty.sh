@@ -1,7 +1,8 @@
 #!/bin/bash
 # Start script standing in for starting Ejecty.exe on Windows: runs it under Mono with the
-# stand-ins of stubs/ (libkernel32.so, libwinmm.so, libuser32.so, bin/explorer). Builds nothing:
-# build the libraries first with `make -C stubs/win32`, and Ejecty.exe with the .NET SDK.
+# stand-ins of stubs/ (libkernel32.so, libwinmm.so, libuser32.so, System.Management.dll,
+# bin/explorer). Builds nothing: build the libraries first with `make -C stubs/win32` and
+# `dotnet build stubs/System.Management`, and Ejecty.exe with the .NET SDK.
 #
 #   stubs/ejecty.sh [ejecty arguments]   runs Ejecty (exec mono --debug "$EJECTY_EXE" ...)
 #   source stubs/ejecty.sh --env         only sets and exports the variables below (and seeds
@@ -18,6 +19,8 @@
 #   MONO_CONFIG      set to stubs/win32/build/mono.config, written at each start: a copy of
 #                    /etc/mono/config that maps kernel32.dll to libkernel32.so
 #   LD_LIBRARY_PATH  stubs/win32/build first, where Mono finds the stand-in libraries
+#   MONO_PATH        stubs/System.Management/bin/Debug/net48 first, where Mono finds the WMI
+#                    stand-in System.Management.dll before its own
 #   PATH             stubs/bin first (explorer)
 # Also creates HKCU\Software\Microsoft\Windows\CurrentVersion\Run in Mono's registry when
 # missing (folders under $HOME/.mono/registry/CurrentUser, which Mono keeps in lower case).
@@ -52,13 +55,21 @@ case ":${LD_LIBRARY_PATH:-}:" in
 	*":$EJECTY_BUILD:"*) ;;
 	*) export LD_LIBRARY_PATH="$EJECTY_BUILD${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" ;;
 esac
+EJECTY_WMI="$EJECTY_ROOT/stubs/System.Management/bin/Debug/net48"
+if [ ! -f "$EJECTY_WMI/System.Management.dll" ]; then
+	echo "ejecty.sh: WMI stand-in missing; run: dotnet build '$EJECTY_ROOT/stubs/System.Management'" >&2
+fi
+case ":${MONO_PATH:-}:" in
+	*":$EJECTY_WMI:"*) ;;
+	*) export MONO_PATH="$EJECTY_WMI${MONO_PATH:+:$MONO_PATH}" ;;
+esac
 case ":$PATH:" in
 	*":$EJECTY_ROOT/stubs/bin:"*) ;;
 	*) export PATH="$EJECTY_ROOT/stubs/bin:$PATH" ;;
 esac
 
 mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"
-unset EJECTY_BUILD EJECTY_MAP
+unset EJECTY_BUILD EJECTY_MAP EJECTY_WMI
 
 if [ "${BASH_SOURCE[0]}" != "$0" ]; then
 	return 0

@@ -163,12 +163,15 @@ namespace Ejecty.Tests
                 Assert.Equal(new[] { "D:", "E:" }, Find<ComboBox>(form, "comboboxDrives").Items.Cast<object>().Select(item => item.ToString()));
                 Assert.Equal("2 CD/DVD-Rom drives found.", Find<Label>(form, "labelContain").Text);
                 Assert.Equal("Ejected", list.Items.Cast<ListViewItem>().Last(item => item.Text == "Door Status").SubItems[1].Text);
+                Assert.Equal("False", list.Items.Cast<ListViewItem>().Single(item => item.Text == "Media Loaded").SubItems[1].Text);
+                Assert.Equal("", list.Items.Cast<ListViewItem>().Single(item => item.Text == "Volume Name").SubItems[1].Text);
 
                 RemoveDrive('E');
                 Find<Button>(form, "buttonRefresh").PerformClick();
                 Ui.Pump(() => Find<Button>(form, "buttonOK").Enabled);
                 Assert.Equal("1 CD/DVD-Rom drive found.", Find<Label>(form, "labelContain").Text);
                 Assert.Equal("Closed", list.Items.Cast<ListViewItem>().Last().SubItems[1].Text);
+                Assert.Equal("DISC_D", list.Items.Cast<ListViewItem>().Single(item => item.Text == "Volume Name").SubItems[1].Text);
             });
         }
     }
