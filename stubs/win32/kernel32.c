@@ -298,7 +298,8 @@ static void post_device_change(Display *display, Atom post_atom, long event, lon
 	unsigned int num_tops = 0, num_children;
 	int num_own = own_clients(display, bases, masks);
 
-	if (num_own == 0 || !XQueryTree(display, DefaultRootWindow(display), &root, &parent, &tops, &num_tops))
+	if (num_own == 0 ||
+		!XQueryTree(display, DefaultRootWindow(display), &root, &parent, &tops, &num_tops))
 		return;
 	for (unsigned int i = 0; i < num_tops; i++) {
 		int own = 0;
@@ -306,7 +307,8 @@ static void post_device_change(Display *display, Atom post_atom, long event, lon
 		for (int c = 0; c < num_own; c++)
 			own |= (tops[i] & ~masks[c]) == bases[c];
 		children = NULL;
-		if (own && XQueryTree(display, tops[i], &root, &parent, &children, &num_children) && num_children > 0) {
+		if (own && XQueryTree(display, tops[i], &root, &parent, &children, &num_children) &&
+			num_children > 0) {
 			XEvent ev = { 0 };
 
 			ev.xclient.type = ClientMessage;

@@ -42,8 +42,10 @@ namespace Ejecty.Tests
                 Assert.Equal("open,closed", Trays('D', 'E'));
                 Assert.Contains("FormNotification: Eject | D:", Ui.Dialogs);
 
+                Ui.Dialogs.Clear();
                 Get<IceButton>(form, "buttonEjectAll").PerformClick();
-                Ui.Pump(() => Trays('D', 'E') == "open,open");
+                // Both ejections must end (their notices), or a late one races Close All.
+                Ui.Pump(() => Trays('D', 'E') == "open,open" && Ui.Dialogs.Count == 2);
                 Get<IceButton>(form, "buttonCloseAll").PerformClick();
                 Ui.Pump(() => Trays('D', 'E') == "closed,closed");
                 Assert.Equal("closed,closed", Trays('D', 'E'));
