@@ -18,6 +18,7 @@
 #include <X11/Xlib.h>
 #include <X11/extensions/XRes.h>
 #include "drives.h"
+#include "post_message.h"
 
 #define HANDLE_BASE		0x100
 #define INVALID_HANDLE		((intptr_t)-1)
@@ -193,6 +194,13 @@ uint32_t GetDriveTypeW(const uint16_t *root)
 	return letter != 0 && drives_exists(letter) ? DRIVE_CDROM : DRIVE_NO_ROOT_DIR;
 }
 
+/* Reads the label of the disc in a drive whose tray is not open; 0 when there is no such disc. */
+static int media_label(char letter, char *label, size_t size)
+{
+	return drives_exists(letter) && !drives_tray_open(letter) &&
+		drives_read(letter, "label", label, size);
+}
+
 int GetVolumeInformationW(const uint16_t *root, uint16_t *volume_name, int32_t volume_name_size,
 	uint32_t *serial, uint32_t *max_component_length, uint32_t *fs_flags,
 	uint16_t *fs_name, int32_t fs_name_size)
@@ -200,9 +208,7 @@ int GetVolumeInformationW(const uint16_t *root, uint16_t *volume_name, int32_t v
 	char letter = root_letter(root);
 	char label[256];
 
-	if (letter == 0 || !drives_exists(letter) || drives_tray_open(letter))
-		return 0;
-	if (!drives_read(letter, "label", label, sizeof(label)))
+	if (letter == 0 || !media_label(letter, label, sizeof(label)))
 		return 0;
 	copy_utf16(label, volume_name, volume_name_size);
 	if (serial != NULL)
@@ -215,21 +221,14 @@ int GetVolumeInformationW(const uint16_t *root, uint16_t *volume_name, int32_t v
 	return 1;
 }
 
-/* True when the drive holds a disc and its tray is not open, as GetVolumeInformationW sees it. */
-static int has_media(char letter)
-{
-	char label[256];
-
-	return drives_exists(letter) && !drives_tray_open(letter) &&
-		drives_read(letter, "label", label, sizeof(label));
-}
-
 static uint32_t media_mask(void)
 {
 	uint32_t drives = GetLogicalDrives(), mask = 0;
 
+	char label[256];
+
 	for (int i = 0; i < 26; i++)
-		if (drives & 1u << i && has_media((char)('A' + i)))
+		if (drives & 1u << i && media_label((char)('A' + i), label, sizeof(label)))
 			mask |= 1u << i;
 	return mask;
 }
@@ -291,7 +290,7 @@ static int own_clients(Display *display, XID *bases, XID *masks)
  * Posts the message to each top-level window of this process. A Mono form's handle is the
  * first child of its top-level X window.
  */
-static void post_device_change(Display *display, Atom post_atom, long event, long data)
+static void post_device_change(Display *display, long event, long data)
 {
 	XID bases[MAX_OWN_CLIENTS], masks[MAX_OWN_CLIENTS];
 	Window root, parent, *tops = NULL, *children;
@@ -308,25 +307,13 @@ static void post_device_change(Display *display, Atom post_atom, long event, lon
 			own |= (tops[i] & ~masks[c]) == bases[c];
 		children = NULL;
 		if (own && XQueryTree(display, tops[i], &root, &parent, &children, &num_children) &&
-			num_children > 0) {
-			XEvent ev = { 0 };
-
-			ev.xclient.type = ClientMessage;
-			ev.xclient.window = tops[i];
-			ev.xclient.message_type = post_atom;
-			ev.xclient.format = 32;
-			ev.xclient.data.l[0] = (long)children[0];
-			ev.xclient.data.l[1] = WM_DEVICECHANGE;
-			ev.xclient.data.l[2] = event;
-			ev.xclient.data.l[3] = data;
-			XSendEvent(display, tops[i], False, NoEventMask, &ev);
-		}
+			num_children > 0)
+			post_message(display, tops[i], (long)children[0], WM_DEVICECHANGE, event, data);
 		if (children != NULL)
 			XFree(children);
 	}
 	if (tops != NULL)
 		XFree(tops);
-	XFlush(display);
 }
 
 static void *watch_thread(void *arg)
@@ -334,12 +321,10 @@ static void *watch_thread(void *arg)
 	struct dev_broadcast_volume *volumes = low_memory();
 	Display *display = XOpenDisplay(NULL);
 	uint32_t previous = media_mask();
-	Atom post_atom;
 
 	(void)arg;
 	if (volumes == NULL || display == NULL)
 		return NULL;
-	post_atom = XInternAtom(display, "_SWF_PostMessageAtom", False);
 	for (;;) {
 		uint32_t now;
 
@@ -353,7 +338,7 @@ static void *watch_thread(void *arg)
 			volumes[i].reserved = 0;
 			volumes[i].unit_mask = (int32_t)(1u << i);
 			volumes[i].flags = DBTF_MEDIA;
-			post_device_change(display, post_atom, now & 1u << i ? DBT_DEVICEARRIVAL :
+			post_device_change(display, now & 1u << i ? DBT_DEVICEARRIVAL :
 				DBT_DEVICEREMOVECOMPLETE, (long)(uintptr_t)&volumes[i]);
 		}
 		previous = now;

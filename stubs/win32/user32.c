@@ -12,6 +12,7 @@
 #include <sys/select.h>
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
+#include "post_message.h"
 
 #define MAX_HOTKEYS	64
 #define WM_HOTKEY	0x0312
@@ -106,38 +107,25 @@ static void apply_grabs(Display *display)
 }
 
 /* Posts WM_HOTKEY for the registration that the key press matches, if any. */
-static void post_hotkey(Display *display, Atom post_atom, XKeyEvent *key)
+static void post_hotkey(Display *display, XKeyEvent *key)
 {
 	unsigned int state = key->state & (ShiftMask | ControlMask | Mod1Mask | Mod4Mask);
-	XEvent ev = { 0 };
+	struct hotkey match = { 0 };
 
 	pthread_mutex_lock(&lock);
-	for (int i = 0; i < MAX_HOTKEYS; i++) {
-		struct hotkey *h = &hotkeys[i];
-
-		if (h->used && h->grab_keycode == (int)key->keycode && h->grab_state == state) {
-			ev.xclient.type = ClientMessage;
-			ev.xclient.window = (Window)h->hwnd;
-			ev.xclient.message_type = post_atom;
-			ev.xclient.format = 32;
-			ev.xclient.data.l[0] = (long)h->hwnd;
-			ev.xclient.data.l[1] = WM_HOTKEY;
-			ev.xclient.data.l[2] = h->id;
-			ev.xclient.data.l[3] = (long)(h->vk << 16 | h->modifiers);
-			break;
-		}
-	}
+	for (int i = 0; i < MAX_HOTKEYS && !match.used; i++)
+		if (hotkeys[i].used && hotkeys[i].grab_keycode == (int)key->keycode &&
+			hotkeys[i].grab_state == state)
+			match = hotkeys[i];
 	pthread_mutex_unlock(&lock);
-	if (ev.type == ClientMessage) {
-		XSendEvent(display, ev.xclient.window, False, NoEventMask, &ev);
-		XFlush(display);
-	}
+	if (match.used)
+		post_message(display, (Window)match.hwnd, (long)match.hwnd, WM_HOTKEY, match.id,
+			(long)(match.vk << 16 | match.modifiers));
 }
 
 static void *hotkey_thread(void *arg)
 {
 	Display *display = arg;
-	Atom post_atom = XInternAtom(display, "_SWF_PostMessageAtom", False);
 	int fd = ConnectionNumber(display);
 
 	for (;;) {
@@ -150,7 +138,7 @@ static void *hotkey_thread(void *arg)
 
 			XNextEvent(display, &ev);
 			if (ev.type == KeyPress)
-				post_hotkey(display, post_atom, &ev.xkey);
+				post_hotkey(display, &ev.xkey);
 		}
 		FD_ZERO(&fds);
 		FD_SET(fd, &fds);
