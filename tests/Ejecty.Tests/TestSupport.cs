@@ -119,6 +119,10 @@ namespace Ejecty.Tests
             Ui.Dialogs.Clear();
             Ui.Run(() =>
             {
+                // Mono's Reset resets the values its settings provider holds, then saves those
+                // loaded here: reading a setting first makes them the same values, or an earlier
+                // test's saved settings can come back.
+                bool loaded = Settings.Default.HotKeys;
                 Settings.Default.Reset();
                 if (HotKeyManagement.Instance != null) HotKeyManagement.Instance.Dispose();
                 HotKeyManagement.Instance = null;
