@@ -8,7 +8,7 @@ namespace System.Management
 	/// <summary>
 	/// The objects found by a query.
 	/// </summary>
-	public class ManagementObjectCollection
+	public class ManagementObjectCollection : IDisposable
 	{
 		private readonly List<ManagementBaseObject>	objects;
 
@@ -26,9 +26,16 @@ namespace System.Management
 		}
 
 		/// <summary>
+		/// Releases the collection; the objects found hold nothing to release here.
+		/// </summary>
+		public void Dispose()
+		{
+		}
+
+		/// <summary>
 		/// Steps through the objects found, in order.
 		/// </summary>
-		public class ManagementObjectEnumerator
+		public class ManagementObjectEnumerator : IDisposable
 		{
 			private readonly List<ManagementBaseObject>	objects;
 			private int									index		= -1;
@@ -58,6 +65,13 @@ namespace System.Management
 				}
 
 				return index < objects.Count;
+			}
+
+			/// <summary>
+			/// Releases the enumerator; it holds nothing to release here.
+			/// </summary>
+			public void Dispose()
+			{
 			}
 		}
 	}

@@ -101,6 +101,12 @@ namespace Ejecty.Tests
                     Assert.False(hotKeys.PreFilterMessage(ref other));
                     hotKeys.ClearHotKeys();
                     Assert.Equal(1, hotKeys.RegisterHotKey(eject));
+
+                    // An id freed before the last one is not handed out twice.
+                    Assert.Equal(2, hotKeys.RegisterHotKey(HotKeyManagement.CreateHotKey(HotKeyManagement.HotKeyRequest.Close)));
+                    Assert.True(hotKeys.UnregisterHotKey(1));
+                    Assert.Equal(3, hotKeys.RegisterHotKey(HotKeyManagement.CreateHotKey(HotKeyManagement.HotKeyRequest.EjectAll)));
+                    Assert.Equal(4, hotKeys.RegisterHotKey(HotKeyManagement.CreateHotKey(HotKeyManagement.HotKeyRequest.CloseAll)));
                 }
             });
         }

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,6 +54,20 @@ namespace Ejecty.Tests
                 form.Height = 600;
                 form.Close();
                 Assert.Equal(600, Settings.Default.Height);
+            });
+        }
+
+        [Fact]
+        public void ButtonImageEndsAboveItsText()
+        {
+            Ui.Run(() =>
+            {
+                // Eject All: image 48 high, SpaceImage 1, SpaceText 2; 70 high leaves 62 for both.
+                IceButton button = Get<IceButton>(ShowMainWindow(), "buttonEjectAll");
+                button.Height = 70;
+                Rectangle text = (Rectangle)Call(button, "CalculateTextRectangle", new SizeF(40, 13));
+                Rectangle image = (Rectangle)Call(button, "CalculateImageRectangle", text.Height);
+                Assert.Equal(text.Top, image.Bottom);
             });
         }
 

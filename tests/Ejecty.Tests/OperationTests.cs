@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -56,6 +57,18 @@ namespace Ejecty.Tests
                     "FormMessage: An unexpected error occurred:" + Environment.NewLine + "Broken | Error",
                 }, Ui.Dialogs);
                 Assert.Equal(DriveOperationStatus.Closed, Program.DriveInformation.GetDriveStatus('E'));
+
+                // D's tray can't move (its tray file is a folder): the failed operations leave
+                // no handle of the drive open.
+                File.Delete(Path.Combine(DrivesFolder, "D", "tray"));
+                Directory.CreateDirectory(Path.Combine(DrivesFolder, "D", "tray"));
+                CommunicationIOCTL ioctl = new CommunicationIOCTL();
+                Assert.False(ioctl.Eject('D'));
+                Assert.False(ioctl.Close('D'));
+                Type native = typeof(CommunicationIOCTL).GetNestedType("NativeMethods", BindingFlags.NonPublic);
+                IntPtr handle = (IntPtr)Call(ioctl, "CreateFileHandle", 'D');
+                Assert.True((bool)Call(native, "CloseHandle", handle));
+                Assert.False((bool)Call(native, "CloseHandle", handle));
             });
         }
 

@@ -156,6 +156,7 @@ namespace Ejecty.Forms
             {
                 HotKeyManagement.HotKeysPreparation();
             }
+            formSettings.Dispose();
         }
 
         /// <summary>
@@ -181,6 +182,7 @@ namespace Ejecty.Forms
         {
             FormResources formResources = new FormResources();
             formResources.ShowDialog(this);
+            formResources.Dispose();
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace Ejecty.Forms
 			{
 				CreateParams formCreateParams = base.CreateParams;
 				// This class style gives the borderless window a drop shadow.
-				formCreateParams.ClassStyle = CS_DROPSHADOW;
+				formCreateParams.ClassStyle |= CS_DROPSHADOW;
 				return formCreateParams;
 			}
 		}
@@ -895,17 +895,17 @@ namespace Ejecty.Forms
 			ToolStripMenuItemDrive menuitemDrive = null;
 
 			// Separators and the Show item are skipped. A drive item must match both the letter
-			// and the operation.
+			// and the operation; with no match there is no item.
 			foreach (ToolStripItem menuitem in contextmenuDrives.Items)
 			{
 				menuitemDrive = menuitem as ToolStripMenuItemDrive;
 				if (menuitemDrive != null && menuitemDrive.Drive == drive && menuitemDrive.OperationType == operationType)
 				{
-					break;
+					return menuitemDrive;
 				}
 			}
 
-			return menuitemDrive;
+			return null;
 		}
 
 		/// <summary>

@@ -202,14 +202,16 @@ namespace Ejecty.Forms
             this.mngQuery.QueryString = "SELECT * FROM Win32_CDROMDrive WHERE Drive='" + driveLetter + "'";
             this.mngObjectSearcher.Query = this.mngQuery;
 
-            ManagementObjectCollection.ManagementObjectEnumerator iterator = this.mngObjectSearcher.Get().GetEnumerator();
-
-            if (iterator.MoveNext())
+            using (ManagementObjectCollection collection = this.mngObjectSearcher.Get())
+            using (ManagementObjectCollection.ManagementObjectEnumerator iterator = collection.GetEnumerator())
             {
-                // DoWork runs off the UI thread, so the object is handed to ProgressChanged, which
-                // adds the rows on the UI thread. Only the first match is used. With no match no
-                // rows are added, and the list ends up holding only the Door Status row.
-                this.bworkerDrives.ReportProgress(0, iterator.Current);
+                if (iterator.MoveNext())
+                {
+                    // DoWork runs off the UI thread, so the object is handed to ProgressChanged, which
+                    // adds the rows on the UI thread. Only the first match is used. With no match no
+                    // rows are added, and the list ends up holding only the Door Status row.
+                    this.bworkerDrives.ReportProgress(0, iterator.Current);
+                }
             }
         }
 
@@ -246,6 +248,9 @@ namespace Ejecty.Forms
             this.buttonRefresh.Enabled = true;
             this.buttonOK.Enabled = true;
             this.progbarWorder.Visible = false;
+
+            // A failed query is told the user as any unexpected error is.
+            if (e.Error != null) Application.OnThreadException(e.Error);
         }
 
         private void AddInformationItem(string name, ManagementBaseObject item, string propertyName)
@@ -293,6 +298,7 @@ namespace Ejecty.Forms
         {
             FormInformation form = new FormInformation(drive);
             form.ShowDialog(owner);
+            form.Dispose();
         }
 
         #endregion
@@ -304,6 +310,7 @@ namespace Ejecty.Forms
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+                this.mngObjectSearcher.Dispose();
             }
             base.Dispose(disposing);
         }

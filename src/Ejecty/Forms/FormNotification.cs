@@ -69,7 +69,7 @@ namespace Ejecty.Forms
             {
                 CreateParams cp = base.CreateParams;
                 // A borderless form has no frame, so this class style gives it a shadow.
-                cp.ClassStyle = 0x20000; // CS_DROPSHADOW
+                cp.ClassStyle |= 0x20000; // CS_DROPSHADOW
                 return cp;
             }
         }
@@ -125,6 +125,7 @@ namespace Ejecty.Forms
             if (CommandLineManagement.HasCommand)
             {
                 form.ShowDialog();
+                form.Dispose();
                 return;
             }
 

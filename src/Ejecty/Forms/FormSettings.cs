@@ -9,8 +9,8 @@ namespace Ejecty.Forms {
     public partial class FormSettings : Form {
 
         /// <summary>
-        /// Records whether the Run value existed at load, so OK only writes or deletes it when the
-        /// checkbox differs from that state.
+        /// Records whether the Run value exists, read at load and kept by OK, so OK only writes or
+        /// deletes it when the checkbox differs from that state.
         /// </summary>
         private bool isStartupSetted;
         private const string REGISTRYPATH = "Software\\Microsoft\\Windows\\CurrentVersion\\Run";
@@ -28,6 +28,7 @@ namespace Ejecty.Forms {
             // Application.ProductName is the value name here and in buttonOK_Click; both places
             // must use the same name.
             isStartupSetted = RegKey.GetValueNames().Contains(Application.ProductName);
+            RegKey.Close();
             checkboxWindowsStartup.Checked = isStartupSetted;
 
             // System tray icon click
@@ -102,8 +103,7 @@ namespace Ejecty.Forms {
             RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(REGISTRYPATH, true);
             if (isStartupSetted) {
                 if (this.checkboxWindowsStartup.Checked == false) {
-                    // Passing false avoids an exception when the value is already gone, for
-                    // example when OK is clicked again after the combo box check returned early.
+                    // Passing false avoids an exception when the value is already gone.
                     RegKey.DeleteValue(Application.ProductName, false);
                 }
             } else {
@@ -114,6 +114,9 @@ namespace Ejecty.Forms {
                     RegKey.SetValue(Application.ProductName, "\"" + Application.ExecutablePath + "\" /RESIDENT", RegistryValueKind.String);
                 }
             }
+            RegKey.Close();
+            // The entry now matches the checkbox, also when the combo box check returns early.
+            isStartupSetted = this.checkboxWindowsStartup.Checked;
 
             // System tray icon click
             switch (this.comboboxSystemTrayClick.SelectedIndex) {

@@ -220,10 +220,10 @@ namespace Ejecty.Library {
             // A hotkey needs a real key and at least one modifier.
             if (hotkey.Key == Keys.None || hotkey.Modifiers == KeyModifiers.None) throw new ArgumentException(Program.TextsResource.GetText(this, "RegisterError"));
             
-            // On an empty dictionary LastOrDefault yields 0, so the first id is 1; with ids 1, 2
-            // and 3 recorded the next is 4. ClearHotKeys empties the dictionary, so numbering
-            // starts again at 1 after it.
-            int id = dicHotKeys.Keys.LastOrDefault() + 1;
+            // The next id is one above the largest recorded: an empty dictionary yields 0, so the
+            // first id is 1; with ids 1, 2 and 3 recorded the next is 4, even after 1 is
+            // unregistered. ClearHotKeys empties the dictionary, so numbering starts again at 1.
+            int id = dicHotKeys.Keys.DefaultIfEmpty().Max() + 1;
             // A failed registration does not throw. The id is freed for a null window and
             // registration is tried once more; a second failure returns null and nothing is
             // recorded.

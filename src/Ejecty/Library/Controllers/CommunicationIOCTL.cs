@@ -80,8 +80,8 @@ namespace Ejecty.Library.Controllers
 		#region Public members
 
 		/// <summary>
-		/// The order is lock, dismount, allow removal, eject; the method returns false as soon as
-		/// one step fails.
+		/// The order is lock, dismount, allow removal, eject; the method closes the volume and
+		/// returns false as soon as one step fails.
 		/// </summary>
 		public bool Eject(char drive)
 		{
@@ -110,13 +110,19 @@ namespace Ejecty.Library.Controllers
 			}
 
 			if(!result)
+			{
+				NativeMethods.CloseHandle(handle);
 				return false;
+			}
 
 			int								uselessParameter= 0;
 
 			result			= NativeMethods.DeviceIoControl(handle, FSCTL_DISMOUNT_VOLUME, null, 0, null, 0, out uselessParameter, IntPtr.Zero);
 			if(!result)
+			{
+				NativeMethods.CloseHandle(handle);
 				return false;
+			}
 			
 			byte[]							cmd				= new byte[1];
 			
@@ -125,13 +131,19 @@ namespace Ejecty.Library.Controllers
 			cmd[0]			= 0x0;
 			result			= NativeMethods.DeviceIoControl(handle, IOCTL_STORAGE_MEDIA_REMOVAL, cmd, 1, null, 0, out bytesReturned, IntPtr.Zero);
 			if(!result)
+			{
+				NativeMethods.CloseHandle(handle);
 				return false;
+			}
 
 			int								uselessLParam	= 0;
 
 			result			= NativeMethods.DeviceIoControl(handle, IOCTL_STORAGE_EJECT_MEDIA, null, 0, null, 0, out uselessLParam, IntPtr.Zero);
 			if(!result)
+			{
+				NativeMethods.CloseHandle(handle);
 				return false;
+			}
 
 			// A failed CloseHandle still reports false even though the media has already been
 			// ejected.
@@ -152,7 +164,10 @@ namespace Ejecty.Library.Controllers
 			int								bytesReturned;
 
 			if(!NativeMethods.DeviceIoControl(handle, IOCTL_STORAGE_LOAD_MEDIA, null, 0, null, 0, out bytesReturned, IntPtr.Zero))
+			{
+				NativeMethods.CloseHandle(handle);
 				return false;
+			}
 
 			if(!NativeMethods.CloseHandle(handle))
 				return false;

@@ -274,7 +274,10 @@ namespace Ejecty.Library.Controllers
 		/// </summary>
 		private bool TaskCancelled(object taskId)
 		{
-			return !ldicTasksAsyncOperation.Contains(taskId);
+			lock(ldicTasksAsyncOperation.SyncRoot)
+			{
+				return !ldicTasksAsyncOperation.Contains(taskId);
+			}
 		}
 
 		#endregion

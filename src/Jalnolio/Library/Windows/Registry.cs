@@ -60,7 +60,9 @@ namespace Jalnolio.Library.Windows {
 		public static RegistryKey GetDataKey(EnvironmentUsers users, bool writable, string productName = "", string productVersion = "", string additionalPath = "") {
 			// The "Software" key itself is opened read-only; write access is requested only on the
 			// product subkey. Returns null if that subkey does not exist.
-			return GetWindowsRegistrySoftwareKey(users, false).OpenSubKey(PrepareDataPath(productName, productVersion, additionalPath), writable);
+			using (RegistryKey software = GetWindowsRegistrySoftwareKey(users, false)) {
+				return software.OpenSubKey(PrepareDataPath(productName, productVersion, additionalPath), writable);
+			}
 		}
 
 		/// <summary>
@@ -72,7 +74,9 @@ namespace Jalnolio.Library.Windows {
 		/// <param name="additionalPath">Ruta adicional de la clave.</param>
 		/// <returns>Clave de datos del software.</returns>
 		public static RegistryKey CreateDataKey(EnvironmentUsers users, string productName = "", string productVersion = "", string additionalPath = "") {
-			return GetWindowsRegistrySoftwareKey(users, true).CreateSubKey(PrepareDataPath(productName, productVersion, additionalPath));
+			using (RegistryKey software = GetWindowsRegistrySoftwareKey(users, true)) {
+				return software.CreateSubKey(PrepareDataPath(productName, productVersion, additionalPath));
+			}
 		}
 
 		/// <summary>
@@ -84,12 +88,14 @@ namespace Jalnolio.Library.Windows {
 		/// <param name="productVersion">Versión de la aplicación.</param>
 		/// <param name="additionalPath">Ruta adicional de la clave.</param>
 		public static void DeleteDataKey(EnvironmentUsers users, bool deleteTree, string productName = "", string productVersion = "", string additionalPath = "") {
-			if (deleteTree) {
-				// The tree variant removes subkeys too; DeleteSubKey throws if the key still has
-				// subkeys.
-				GetWindowsRegistrySoftwareKey(users, true).DeleteSubKeyTree(PrepareDataPath(productName, productVersion, additionalPath));
-			} else {
-				GetWindowsRegistrySoftwareKey(users, true).DeleteSubKey(PrepareDataPath(productName, productVersion, additionalPath));
+			using (RegistryKey software = GetWindowsRegistrySoftwareKey(users, true)) {
+				if (deleteTree) {
+					// The tree variant removes subkeys too; DeleteSubKey throws if the key still has
+					// subkeys.
+					software.DeleteSubKeyTree(PrepareDataPath(productName, productVersion, additionalPath));
+				} else {
+					software.DeleteSubKey(PrepareDataPath(productName, productVersion, additionalPath));
+				}
 			}
 		}
 	}

@@ -51,8 +51,8 @@ namespace Ejecty.Library.UI.SolidStripsRenderer
 		private Region _old;
 
 		/// <summary>
-		/// Graphics.Clip hands back a copy; the new clip is its intersection with path, so it can
-		/// only narrow, and Dispose puts the saved copy back.
+		/// Graphics.Clip hands back a copy and takes one; the new clip is its intersection with
+		/// path, so it can only narrow, and Dispose puts the saved copy back and releases it.
 		/// </summary>
 		public UseClipping(Graphics g, GraphicsPath path)
 		{
@@ -61,6 +61,7 @@ namespace Ejecty.Library.UI.SolidStripsRenderer
 			Region region = _old.Clone();
 			region.Intersect(path);
 			_g.Clip = region;
+			region.Dispose();
 		}
 
 		public UseClipping(Graphics g, Region region)
@@ -70,11 +71,13 @@ namespace Ejecty.Library.UI.SolidStripsRenderer
 			Region reg = _old.Clone();
 			reg.Intersect(region);
 			_g.Clip = reg;
+			reg.Dispose();
 		}
 
 		public void Dispose()
 		{
 			_g.Clip = _old;
+			_old.Dispose();
 		}
 	}
 }
