@@ -207,9 +207,10 @@ namespace Ejecty.Forms
             {
                 if (iterator.MoveNext())
                 {
-                    // DoWork runs off the UI thread, so the object is handed to ProgressChanged, which
-                    // adds the rows on the UI thread. Only the first match is used. With no match no
-                    // rows are added, and the list ends up holding only the Door Status row.
+                    // DoWork runs off the UI thread, so the object is handed to ProgressChanged,
+                    // which adds the rows on the UI thread. Only the first match is used. With no
+                    // match no rows are added, and the list ends up holding only the Door Status
+                    // row.
                     this.bworkerDrives.ReportProgress(0, iterator.Current);
                 }
             }
