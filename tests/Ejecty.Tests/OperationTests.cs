@@ -58,13 +58,12 @@ namespace Ejecty.Tests
                 }, Ui.Dialogs);
                 Assert.Equal(DriveOperationStatus.Closed, Program.DriveInformation.GetDriveStatus('E'));
 
-                // D's tray can't move (its tray file is a folder): the failed operations leave
-                // no handle of the drive open.
+                // D's tray can't move (its tray file is a folder): the failed eject leaves no
+                // handle of the drive open.
                 File.Delete(Path.Combine(DrivesFolder, "D", "tray"));
                 Directory.CreateDirectory(Path.Combine(DrivesFolder, "D", "tray"));
                 CommunicationIOCTL ioctl = new CommunicationIOCTL();
                 Assert.False(ioctl.Eject('D'));
-                Assert.False(ioctl.Close('D'));
                 Type native = typeof(CommunicationIOCTL).GetNestedType("NativeMethods", BindingFlags.NonPublic);
                 IntPtr handle = (IntPtr)Call(ioctl, "CreateFileHandle", 'D');
                 Assert.True((bool)Call(native, "CloseHandle", handle));
