@@ -206,7 +206,7 @@ namespace Ejecty.Controls
         {
             // Centres the line, e.g. Height 20 and SeparatorHeight 3 gives 10 - 1 = 9. A line
             // taller than the control goes negative and is clamped to 0.
-            Int32 positionY = (Int32)(((Int32)this.Height / 2)
+            Int32 positionY = (Int32)((this.Height / 2)
                 - (Math.Floor(this.separatorHeight / 2d)));
             if (positionY < 0)
             {
@@ -220,14 +220,14 @@ namespace Ejecty.Controls
                 // The +1 here and the -1 on recFinish.X overlap the halves by two pixels. For
                 // Width 100, start covers 0..50 and finish covers 49..98, so no gap shows between
                 // them.
-                this.recStart.Width = (Int32)(((Int32)this.Width / 2) + 1);
-                this.recStart.Height = (Int32)this.separatorHeight;
+                this.recStart.Width = (this.Width / 2) + 1;
+                this.recStart.Height = this.separatorHeight;
             }
 
             if (this.gradientMode == true)
             {
-                this.recFinish.X = (Int32)(((Int32)this.Width / 2) - 1);
-                this.recFinish.Width = (Int32)((Int32)this.Width / 2);
+                this.recFinish.X = (this.Width / 2) - 1;
+                this.recFinish.Width = this.Width / 2;
             }
             else
             {
@@ -235,7 +235,7 @@ namespace Ejecty.Controls
                 this.recFinish.Width = this.Width;
             }
             this.recFinish.Y = positionY;
-            this.recFinish.Height = (Int32)this.separatorHeight;
+            this.recFinish.Height = this.separatorHeight;
 
             if (this.gradientMode == true)
             {
