@@ -251,7 +251,7 @@ namespace Ejecty.Controls
             // size in both cases, so the face shifts down and right when pressed.
             pevent.Graphics.FillRectangle(StatePressed ? brushSurfacePressed : Brushes.White,
                 ClientRectangle.Left + (StatePressed ? 3 : 1), ClientRectangle.Top + (StatePressed ? 3 : 1),
-                ClientRectangle.Width - (StatePressed ? 4 : 4), ClientRectangle.Height - (StatePressed ? 4 : 4));
+                ClientRectangle.Width - 4, ClientRectangle.Height - 4);
 
             if (!StatePressed)
             {
@@ -277,7 +277,7 @@ namespace Ejecty.Controls
                 // height of the text rectangle.
                 SizeF textsize = pevent.Graphics.MeasureString(Text, Font);
                 textrect = CalculateTextRectangle(textsize);
-                pevent.Graphics.DrawImage(Image, CalculateImageRectangle((int)textrect.Height));
+                pevent.Graphics.DrawImage(Image, CalculateImageRectangle(textrect.Height));
             }
 
             if (Enabled)
@@ -296,8 +296,7 @@ namespace Ejecty.Controls
         Color PreparePenActiveSemi()
         {
             // The halo color is the active color at alpha 64, about one quarter opacity.
-            var color = Color.FromArgb(64, penActive.Color.R, penActive.Color.G, penActive.Color.B);
-            return color;
+            return Color.FromArgb(64, penActive.Color.R, penActive.Color.G, penActive.Color.B);
         }
 
         void DrawingNormal(Graphics g)
