@@ -636,7 +636,7 @@ namespace Ejecty.Forms
             this.contextmenuOptions.SuspendLayout();
 
             // Sólo se crearán accesos directos para las diez primeras unidades.
-            for (Int32 i = 0; i < Program.DriveInformation.Count && i < 10; i++)
+            for (Int32 i = 0; i < Program.DriveInformation.Count && i < Supplier.TotalIndexedDrives; i++)
             {
                 // A separator goes in only between drive groups, so none comes before the first
                 // Eject/Close pair.

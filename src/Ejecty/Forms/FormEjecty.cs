@@ -677,7 +677,7 @@ namespace Ejecty.Forms
 			}
 
 			// At most 10 indexed entries are created, however many drives exist.
-			for (int index = 0; index < Program.DriveInformation.Count && index < 10; index++)
+			for (int index = 0; index < Program.DriveInformation.Count && index < Supplier.TotalIndexedDrives; index++)
 			{
 				menuitemEjectIndexed.DropDownItems.Add(CreateIndexedDriveMenuItem(index, DriveOperationType.Eject));
 				menuitemCloseIndexed.DropDownItems.Add(CreateIndexedDriveMenuItem(index, DriveOperationType.Close));
