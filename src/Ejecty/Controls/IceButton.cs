@@ -367,8 +367,7 @@ namespace Ejecty.Controls
             {
                 // Example: an area 65 high, SpaceImage 0, text 16 high and SpaceText 0 gives freeh
                 // = 65 - 16 = 49, so a 48-pixel image fits without scaling.
-                int freeh = area.Height - SpaceImage -
-                    (String.IsNullOrWhiteSpace(Text) ? 0 : maxheight + SpaceText);
+                int freeh = area.Height - SpaceImage - (maxheight + SpaceText);
 
                 imgrect.Y = area.Top + SpaceImage + (StatePressed ? 2 : 0);
                 imgrect.Height = Image.Height > freeh ? freeh : Image.Height;
