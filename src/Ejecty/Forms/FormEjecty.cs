@@ -148,6 +148,9 @@ namespace Ejecty.Forms
 			// reaches this form during shutdown.
 			HotKeyManagement.Instance.HotKeyPressed -= this.HotKeyManagement_HotKeyPressed;
 			HotKeyManagement.Instance.Dispose();
+			// The tray icon is hidden while the message loop still runs; Mono removes an icon still
+			// shown from the finalizer, which then waits for a message that never comes.
+			this.notifyiconEjecty.Visible = false;
 		}
 
 		/// <summary>
