@@ -7,7 +7,9 @@
  * when DISPLAY and EJECTY_DRIVES are set, a thread started when the library loads reads the
  * drives every half second and posts WM_DEVICECHANGE (DBT_DEVICEARRIVAL when a drive gains
  * media, DBT_DEVICEREMOVECOMPLETE when it loses it) to this process's own top-level windows,
- * through Mono's _SWF_PostMessageAtom ClientMessage. Its first reading sends nothing. The tests
+ * through Mono's _SWF_PostMessageAtom ClientMessage. Its first reading sends nothing, and a
+ * drive that appears or goes between two readings sends nothing either: on Windows that is a
+ * device change, not a media change, and Ejecty picks it up at its next Refresh. The tests
  * turn the thread off with EJECTY_NO_DEVICE_WATCH (set to anything), which the start script
  * leaves unset.
  */
@@ -221,10 +223,10 @@ int GetVolumeInformationW(const uint16_t *root, uint16_t *volume_name, int32_t v
 	return 1;
 }
 
-static uint32_t media_mask(void)
+/* The drives among those given that hold a disc. */
+static uint32_t media_mask(uint32_t drives)
 {
-	uint32_t drives = GetLogicalDrives(), mask = 0;
-
+	uint32_t mask = 0;
 	char label[256];
 
 	for (int i = 0; i < 26; i++)
@@ -320,18 +322,20 @@ static void *watch_thread(void *arg)
 {
 	struct dev_broadcast_volume *volumes = low_memory();
 	Display *display = XOpenDisplay(NULL);
-	uint32_t previous = media_mask();
+	uint32_t previous_drives = GetLogicalDrives(), previous = media_mask(previous_drives);
 
 	(void)arg;
 	if (volumes == NULL || display == NULL)
 		return NULL;
+	drop_errors(display);
 	for (;;) {
-		uint32_t now;
+		uint32_t drives, now;
 
 		usleep(500000);
-		now = media_mask();
+		drives = GetLogicalDrives();
+		now = media_mask(drives);
 		for (int i = 0; i < 26; i++) {
-			if (((previous ^ now) & 1u << i) == 0)
+			if (((previous ^ now) & previous_drives & drives & 1u << i) == 0)
 				continue;
 			volumes[i].size = sizeof(volumes[i]);
 			volumes[i].device_type = DBT_DEVTYP_VOLUME;
@@ -341,6 +345,7 @@ static void *watch_thread(void *arg)
 			post_device_change(display, now & 1u << i ? DBT_DEVICEARRIVAL :
 				DBT_DEVICEREMOVECOMPLETE, (long)(uintptr_t)&volumes[i]);
 		}
+		previous_drives = drives;
 		previous = now;
 	}
 	return NULL;

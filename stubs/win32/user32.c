@@ -56,18 +56,11 @@ static unsigned int x_state(uint32_t modifiers)
 		(modifiers & MOD_SHIFT ? ShiftMask : 0) | (modifiers & MOD_WIN ? Mod4Mask : 0);
 }
 
-static int ignore_error(Display *display, XErrorEvent *error)
-{
-	(void)display, (void)error;
-	return 0;
-}
-
 /* Grabs or ungrabs the key with each combination of Lock and NumLock (Mod2) added. */
 static void grab(Display *display, int keycode, unsigned int state, int on)
 {
 	static const unsigned int extra[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
 	Window root = DefaultRootWindow(display);
-	int (*previous)(Display *, XErrorEvent *) = XSetErrorHandler(ignore_error);
 
 	for (size_t i = 0; i < sizeof(extra) / sizeof(extra[0]); i++) {
 		if (on)
@@ -76,7 +69,6 @@ static void grab(Display *display, int keycode, unsigned int state, int on)
 			XUngrabKey(display, keycode, state | extra[i], root);
 	}
 	XSync(display, False);
-	XSetErrorHandler(previous);
 }
 
 /* Brings the grabs in line with the registrations: ungrabs first, then grabs. */
@@ -159,6 +151,7 @@ static void start_thread(void)
 	thread_started = 1;
 	if ((display = XOpenDisplay(name)) == NULL)
 		return;
+	drop_errors(display);
 	if (pthread_create(&thread, NULL, hotkey_thread, display) == 0)
 		pthread_detach(thread);
 	else
